@@ -70,5 +70,18 @@ namespace PV179_Demo.Tests {
             var page = new Browser("Default.aspx").Post("txtText", "hello & world");
             Assert.Contains("<p>HELLO &amp; WORLD</p>", page.Html);
         }
+        
+        [Fact]
+        public void PageLifeCycleDemoLogsTextAtEachStage() {
+            var page = new Browser("PageLifeCycleDemo.aspx");
+            Assert.EndsWith("PreInit: Markup text</br>Init: Markup text</br>Load: Markup text</br>PreRender: Markup text</br>", page.Html);
+            
+            page.Post("txtText", "typed");
+            Assert.EndsWith("Load: typed</br>PreRender: typed</br>", page.Html);
+            
+            page.Post("txtText", "Tom & Jerry", "btnPostback", "Postback");
+            Assert.EndsWith("PreInit: Markup text</br>Init: Markup text</br>Load: Tom &amp; Jerry</br>PreRender: Changed!</br>", page.Html);
+            Assert.Contains("value=\"Changed!\" name=\"txtText\"", page.Html);
+        }
     }
 }
