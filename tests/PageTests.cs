@@ -83,5 +83,22 @@ namespace PV179_Demo.Tests {
             Assert.EndsWith("PreInit: Markup text</br>Init: Markup text</br>Load: Tom &amp; Jerry</br>PreRender: Changed!</br>", page.Html);
             Assert.Contains("value=\"Changed!\" name=\"txtText\"", page.Html);
         }
+        
+        [Fact]
+        public void ViewStateDemoKeepsLabelOneOnly() {
+            var page = new Browser("ViewStateDemo.aspx");
+            
+            page.Post("txtText1", "typed", "txtText2", "", "btnSetText1", "Set text #1");
+            Assert.Contains("<span id=\"lblText1\">Yay! It works! #1</span>", page.Html);
+            
+            page.Post("txtText1", "typed", "txtText2", "", "btnSetText2", "Set text #2");
+            Assert.Contains("<span id=\"lblText1\">Yay! It works! #1</span>", page.Html);
+            Assert.Contains("<span id=\"lblText2\">Yay! It works! #2</span>", page.Html);
+            
+            page.Post("txtText1", "typed", "txtText2", "", "btnPrintText", "Print text");
+            Assert.Contains("<span id=\"lblText1\">Yay! It works! #1</span>", page.Html);
+            Assert.Contains("<span id=\"lblText2\"></span>", page.Html);
+            Assert.Contains("value=\"Default value\" name=\"txtText2\"", page.Html);
+        }
     }
 }
