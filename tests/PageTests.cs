@@ -23,13 +23,13 @@ namespace PV179_Demo.Tests {
             var info = new ProcessStartInfo(Path.Combine(root, "start")) { WorkingDirectory = root };
             info.Environment["PORT"] = Port.ToString();
             start = Process.Start(info);
-            for (var tries = 0; ; tries++) {
+            for (var tries = 0; tries < 120; tries++) {
                 try {
                     if (Http.GetAsync($"http://127.0.0.1:{Port}/").Result.IsSuccessStatusCode) return;
-                } catch (AggregateException) when (tries < 120) { }
-                if (tries >= 120) throw new TimeoutException("the site did not answer");
+                } catch (AggregateException) { }
                 Thread.Sleep(1000);
             }
+            throw new TimeoutException("the site did not answer");
         }
         
         public void Dispose() {
