@@ -12,8 +12,10 @@ namespace PV179_Demo {
             btnSetText2.Click += new System.EventHandler(this.btnSetText2_Click);
             btnPrintText.Click += new System.EventHandler(this.btnPrintText_Click);
             
-            // set default value for text field
-            txtText1.Text = "Default value";
+            if (!IsPostBack) {
+                // set default value for text field on the first request, so a posted text is kept
+                txtText1.Text = "Default value";
+            }
         }
         
         protected void btnPrintText_Click(object sender, System.EventArgs e) {

@@ -87,6 +87,7 @@ namespace PV179_Demo.Tests {
         [Fact]
         public void ViewStateDemoKeepsLabelOneOnly() {
             var page = new Browser("ViewStateDemo.aspx");
+            Assert.Contains("value=\"Default value\" name=\"txtText1\"", page.Html);
             
             page.Post("txtText1", "typed", "txtText2", "", "btnSetText1", "Set text #1");
             Assert.Contains("<span id=\"lblText1\">Yay! It works! #1</span>", page.Html);
@@ -98,7 +99,7 @@ namespace PV179_Demo.Tests {
             page.Post("txtText1", "typed", "txtText2", "", "btnPrintText", "Print text");
             Assert.Contains("<span id=\"lblText1\">Yay! It works! #1</span>", page.Html);
             Assert.Contains("<span id=\"lblText2\"></span>", page.Html);
-            Assert.Contains("value=\"Default value\" name=\"txtText2\"", page.Html);
+            Assert.Contains("value=\"typed\" name=\"txtText2\"", page.Html);
         }
     }
 }
